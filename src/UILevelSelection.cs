@@ -119,6 +119,8 @@ public class UILevelSelection : MonoBehaviour
         levelArray[levelNo].SetActive(false);
         levelArray[0].SetActive(true);
         levelNo = 0;
+        PlayButton.SetActive(true);
+        LockImage.SetActive(false);
         levelsSelection.SetActive(false);
     }
 }

@@ -60,8 +60,9 @@ public class Tests
 	{
 		var levels = Program.BuildLevelSelection();
 		Program.Click(levels, "OnForwardClick");
+		Program.Click(levels, "OnForwardClick");
 		Program.Click(levels, "onBack");
-		Assert.True(levels.mainMenu.activeSelf && levels.levelArray[0].activeSelf);
-		Assert.False(levels.levelArray[1].activeSelf || levels.levelsSelection.activeSelf || levels.previousButton.activeSelf);
+		Assert.True(levels.mainMenu.activeSelf && levels.levelArray[0].activeSelf && levels.PlayButton.activeSelf);
+		Assert.False(levels.levelArray[2].activeSelf || levels.levelsSelection.activeSelf || levels.previousButton.activeSelf);
 	}
 }
